@@ -12,7 +12,7 @@ namespace HostService
             try 
             {
               Uri httpBaseAddress = new Uri("http://localhost:8080");
-              Type serviceType = typeof(FrtWCFService);
+              Type serviceType = typeof(FirstWCFService);
 
               ServiceHost serviceHost = new ServiceHost(serviceType, new Uri[] { httpBaseAddress });
               ServiceMetadataBehavior serviceMetadataBehavior = new ServiceMetadataBehavior { HttpGetEnabled = true };

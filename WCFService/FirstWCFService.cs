@@ -20,7 +20,7 @@ namespace WCFService
     #endregion
 
     #region Service Implementation
-    public class FrtWCFService : IFirstWCFService
+    public class FirstWCFService : IFirstWCFService
     {
         #region IFirstWCFService Members
         public int Add(int x, int y)

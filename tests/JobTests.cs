@@ -37,6 +37,6 @@ public class JobTests
     [Fact]
     public void MultiplicationIsLocal()
     {
-        Assert.Equal(12, new FrtWCFService().Multiplication(3, 4));
+        Assert.Equal(12, new FirstWCFService().Multiplication(3, 4));
     }
 }
