@@ -9,8 +9,8 @@ namespace UsingWCFService
         {
             //Client Code
             BasicHttpBinding binding = new BasicHttpBinding();
-            EndpointAddress endpoints = new EndpointAddress("http://localhost:8080/MYFirstWCFService");
-            ChannelFactory<IFirstWCFService> factory = new ChannelFactory<IFirstWCFService>(binding, endpoints);
+            EndpointAddress endpoint = new EndpointAddress("http://localhost:8080/MYFirstWCFService");
+            ChannelFactory<IFirstWCFService> factory = new ChannelFactory<IFirstWCFService>(binding, endpoint);
             //Create Proxt for communication between client and server
             IFirstWCFService channel = factory.CreateChannel();
             //Proxy will contact server and give result to client 
