@@ -16,8 +16,7 @@ namespace UsingWCFService
             //Proxy will contact server and give result to client 
             //this way initializes client and executes the computation on server to shift the load of the clientsimilarly like networking model
 
-            int y = channel.Add(2, 3);
-            Console.WriteLine("Result of Add() : " + y);
+            Console.WriteLine("Result of Add() : " + channel.Add(2, 3));
             Console.WriteLine(channel.Hello("First Program"));
             //(Closes Connection)
             ((ICommunicationObject)channel).Close();
